@@ -1813,6 +1813,20 @@ namespace IxlaVan
 			stream.Close();
 			m_FileStream.Close() ;
 		}
+		private void InitializeVariables()
+		{
+			// Ball back in the centre zone where the designer puts it, offensive set, first
+			// special slot, no drag, no selection and nothing copied.
+			m_BallPosition = 12 ;
+			m_BallLocation = new Point(111, 161) ;
+			m_FormationGroup = 0 ;
+			m_SpecialFormation = 0 ;
+			ComputeActiveFormationIndex() ;
+			m_MovingPlayerIndex = -1 ;
+			DeselectAllPlayers() ;
+			m_CopyFormation = new CFormation() ;
+			m_CopyFormationFlag = false ;
+		}
 		/// <summary>
 		/// While dragging, the mouse can pass over the field itself, not only the dragged icon, so
 		/// both handlers move the selection.
