@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -15,7 +14,6 @@ namespace IxlaVan.Tests
     /// </summary>
     public class FormTMTests : IDisposable
     {
-        const BindingFlags Flags = BindingFlags.NonPublic | BindingFlags.Instance;
         readonly string m_Path = Kpr.Write();
         FormTM m_Form;
 
@@ -32,7 +30,7 @@ namespace IxlaVan.Tests
             m_Form.Show();
         }
 
-        T Get<T>(string name) { return (T)typeof(FormTM).GetField(name, Flags).GetValue(m_Form); }
+        T Get<T>(string name) { return Ui.Get<T>(m_Form, name); }
 
         PictureBox Player(int i) { return Get<PictureBox>("pictureP" + (i + 2)); }
 
@@ -46,7 +44,7 @@ namespace IxlaVan.Tests
 
         static void Mouse(Control c, string handler, MouseButtons button, int x, int y)
         {
-            typeof(Control).GetMethod(handler, Flags).Invoke(c, new object[] { new MouseEventArgs(button, 1, x, y, 0) });
+            Ui.Raise(c, handler, new MouseEventArgs(button, 1, x, y, 0));
         }
 
         void ShowsSlot(int s)
@@ -58,36 +56,6 @@ namespace IxlaVan.Tests
         Point OpponentIn(int s)
         {
             return new Point(224 - m_Form.XPanel(Kpr.X(s, 0)), 324 - m_Form.YPanel(Kpr.Y(s, 0)));
-        }
-
-        /// <summary>
-        /// Runs open and answers the modal dialog it shows: a message box is closed, and Mono's
-        /// file dialog gets fileName typed in and its Open/Save button pressed. Returns the
-        /// dialog's caption.
-        /// </summary>
-        static string Answer(Action open, FileDialog dialog = null, string fileName = null)
-        {
-            string caption = null;
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                Form modal = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-                if (modal == null)
-                    return;
-                timer.Stop();
-                caption = modal.Text;
-                if (dialog == null)
-                    modal.Close();
-                else
-                {
-                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Flags).GetValue(dialog)).Text = fileName;
-                    typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Flags).Invoke(dialog, new object[] { null, EventArgs.Empty });
-                }
-            };
-            timer.Start();
-            open();
-            timer.Dispose();
-            return caption;
         }
 
         [Fact]
@@ -110,7 +78,7 @@ namespace IxlaVan.Tests
         public void FileOpenShowsTheHeaderTheRolesAndTheCentreZone()
         {
             Open(null);
-            Answer(() => Menu("menuOpen"), Get<OpenFileDialog>("openFileDialog"), m_Path);
+            Ui.Answer(() => Menu("menuOpen"), Get<OpenFileDialog>("openFileDialog"), m_Path);
             Assert.Equal(12, Get<ComboBox>("comboBasicForm").SelectedIndex);
             Assert.Equal("4_4_1", Get<TextBox>("textExpulsion").Text.TrimEnd('\0'));
             Assert.Equal(2, Get<DomainUpDown>("domainMentality").SelectedIndex);
@@ -210,7 +178,7 @@ namespace IxlaVan.Tests
             Assert.Equal(m_Form.XFormation(224 - before[3].X), Slot(22).X[0]);
             Get<NumericUpDown>("numericNPlayers").Value = 9;
             Point[] mirrored = Locations();
-            Assert.Equal("Tactic Master", Answer(() => Press("buttonMirror")));
+            Assert.Equal("Tactic Master", Ui.Answer(() => Press("buttonMirror")));
             Assert.Equal(mirrored, Locations());
         }
 
@@ -255,7 +223,7 @@ namespace IxlaVan.Tests
             Press("buttonDown");
             int[] y = (int[])Slot(22).Y.Clone();
             Menu("menuSave");
-            Answer(() => Menu("menuSaveAs"), Get<SaveFileDialog>("saveFileDialog"), copy);
+            Ui.Answer(() => Menu("menuSaveAs"), Get<SaveFileDialog>("saveFileDialog"), copy);
             Assert.Equal(File.ReadAllBytes(m_Path), File.ReadAllBytes(copy));
             m_Form.Dispose();
             Open(copy);
@@ -284,7 +252,7 @@ namespace IxlaVan.Tests
         public void OpponentIsShownTurnedRoundCanBeHiddenAndRunsWithTheTeam()
         {
             Open(m_Path);
-            Answer(() => Menu("menuLoad"), Get<OpenFileDialog>("openFileDialog"), m_Path);
+            Ui.Answer(() => Menu("menuLoad"), Get<OpenFileDialog>("openFileDialog"), m_Path);
             PictureBox opponent = Get<PictureBox>("pictureR2");
             Assert.True(opponent.Visible);
             Assert.Equal(OpponentIn(47), opponent.Location);
@@ -300,9 +268,9 @@ namespace IxlaVan.Tests
         public void AboutShowsTheMessageBoxAndHelpIsBesideTheProgram()
         {
             Open(null);
-            Assert.Equal("About Tactic Master", Answer(() => Menu("menuAbout")));
+            Assert.Equal("About Tactic Master", Ui.Answer(() => Menu("menuAbout")));
             // Mono's Help.ShowHelp tells in a message box that it has no help viewer
-            Answer(() => Menu("menuHelpFile"));
+            Ui.Answer(() => Menu("menuHelpFile"));
             Assert.True(File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "IxlaVan.htm")));
         }
     }
