@@ -453,7 +453,7 @@ namespace IxlaVan
 				// The tool runs in the chosen folder so that Build.txt and the formation files
 				// there are found.
 				processFifaFS.StartInfo.WorkingDirectory = textFolder.Text;
-				processFifaFS.StartInfo.FileName = @"FifaFS\FifaFS";
+				processFifaFS.StartInfo.FileName = Path.Combine("FifaFS", "FifaFS");
 				processFifaFS.StartInfo.CreateNoWindow = true;
 				processFifaFS.StartInfo.UseShellExecute = false;
 				processFifaFS.StartInfo.Arguments = "Build.txt"; 

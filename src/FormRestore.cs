@@ -154,7 +154,7 @@ namespace IxlaVan
 			try
 			{
 				processFifaFS.StartInfo.WorkingDirectory = Environment.CurrentDirectory + dir;
-				processFifaFS.StartInfo.FileName = @"FifaFS\FifaFS";
+				processFifaFS.StartInfo.FileName = System.IO.Path.Combine("FifaFS", "FifaFS");
 				processFifaFS.StartInfo.CreateNoWindow = true;
 				processFifaFS.StartInfo.UseShellExecute = false;
 				processFifaFS.StartInfo.Arguments = " Restore.txt"; 
