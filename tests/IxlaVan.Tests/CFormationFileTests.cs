@@ -24,7 +24,7 @@ namespace IxlaVan.Tests
         [Fact]
         public void PositionsAreSignedBytesInPlayerMajorOrder()
         {
-            byte[] bytes = Kpr.Bytes("4_4_2", 10, 60);
+            byte[] bytes = Kpr.Bytes(60);
             // positions start at 38: all 64 slots of player 0, then player 1, ...
             bytes[38] = 200;
             bytes[38 + 3 * 128 + 5 * 2 + 1] = 127;
@@ -39,7 +39,7 @@ namespace IxlaVan.Tests
         [Fact]
         public void ShortTailIsKeptAsRead()
         {
-            byte[] bytes = Kpr.Bytes("4_4_2", 10, 7);
+            byte[] bytes = Kpr.Bytes(7);
             CFormationFile file = Load(bytes);
             Assert.Equal(7, file.NTailBytes);
             Assert.Equal(bytes, Save(file));
@@ -48,7 +48,7 @@ namespace IxlaVan.Tests
         [Fact]
         public void NamesArePaddedToTwelve()
         {
-            CFormationFile file = Load(Kpr.Bytes("4_4_2", 10, 60));
+            CFormationFile file = Load(Kpr.Bytes(60));
             Assert.Equal("4_4_2\0\0\0\0\0\0\0", file.BasicString);
             file.BasicString = "Lon_3";
             file.ExpulsionString = "Win_5";

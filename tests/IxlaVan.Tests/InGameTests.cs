@@ -26,7 +26,7 @@ namespace IxlaVan.Tests
             CopyFolder(AppDomain.CurrentDomain.BaseDirectory, m_Program);
             Directory.CreateDirectory(m_Folder);
             foreach (string name in new[] { "4_4_2+0+0.kpr", "3_5_2+1+0.kpr", "mine.kpr" })
-                File.WriteAllBytes(Path.Combine(m_Folder, name), Kpr.Bytes("4_4_2", 10, 60));
+                File.WriteAllBytes(Path.Combine(m_Folder, name), Kpr.Bytes(60));
             Environment.CurrentDirectory = m_Program;
         }
 

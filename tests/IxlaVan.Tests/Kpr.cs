@@ -13,16 +13,20 @@ namespace IxlaVan.Tests
 
         public static int Y(int slot, int player) { return slot - 32 - player; }
 
-        public static byte[] Bytes(string basicName, int nPlayers, int tailBytes)
+        /// <summary>
+        /// A 4_4_2 file of 10 players, changed to 4_4_1 after an expulsion, with tailBytes bytes of
+        /// tail.
+        /// </summary>
+        public static byte[] Bytes(int tailBytes)
         {
             var ms = new MemoryStream();
-            foreach (string name in new[] { basicName, "4_4_1" })
+            foreach (string name in new[] { "4_4_2", "4_4_1" })
             {
                 var field = new byte[12];
                 Encoding.ASCII.GetBytes(name).CopyTo(field, 0);
                 ms.Write(field, 0, 12);
             }
-            ms.Write(new byte[] { 7, 2, 5, (byte)nPlayers }, 0, 4);
+            ms.Write(new byte[] { 7, 2, 5, 10 }, 0, 4);
             for (int p = 0; p < 10; p++)
                 ms.WriteByte((byte)(p + 3));
             for (int p = 0; p < 10; p++)
@@ -39,7 +43,7 @@ namespace IxlaVan.Tests
         public static string Write()
         {
             string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".kpr");
-            File.WriteAllBytes(path, Bytes("4_4_2", 10, 60));
+            File.WriteAllBytes(path, Bytes(60));
             return path;
         }
     }
