@@ -1,4 +1,6 @@
+using System;
 using System.IO;
+using System.Text;
 
 namespace IxlaVan
 {
@@ -199,11 +201,11 @@ namespace IxlaVan
         /// </summary>
         public bool Load(BinaryReader br)
         {
-            m_BasicName = br.ReadChars(12);
-            // Trailing zero padding stays in the string, so a loaded name is always 12 chars long
-            // and Save adds no extra padding for it.
+            // Each name is 12 bytes, one Latin-1 char a byte. Trailing zero padding stays in the
+            // string, so a loaded name is always 12 chars long and Save adds no extra padding for it.
+            m_BasicName = Encoding.GetEncoding(28591).GetChars(br.ReadBytes(12));
             m_BasicString = new string(m_BasicName);
-            m_ExpulsionName = br.ReadChars(12);
+            m_ExpulsionName = Encoding.GetEncoding(28591).GetChars(br.ReadBytes(12));
             m_ExpulsionString = new string(m_ExpulsionName);
             m_Unknown1 = br.ReadByte();
             // Mentality occupies one byte in the file, and Save writes only its low 8 bits.
@@ -253,14 +255,15 @@ namespace IxlaVan
 
         public bool Save(BinaryWriter bw)
         {
-            // Each name is followed by zero bytes so the field fills 12 positions.
-            m_BasicName = m_BasicString.ToCharArray();
-            bw.Write(m_BasicName);
-            for (int i = m_BasicString.Length; i < 12; i++)
+            // Each name is cut at 12 chars, written one Latin-1 byte a char (others become '?') and
+            // followed by zero bytes so the field fills 12 positions.
+            m_BasicName = m_BasicString.ToCharArray(0, Math.Min(m_BasicString.Length, 12));
+            bw.Write(Encoding.GetEncoding(28591).GetBytes(m_BasicName));
+            for (int i = m_BasicName.Length; i < 12; i++)
                 bw.Write((byte)0);
-            m_ExpulsionName = m_ExpulsionString.ToCharArray();
-            bw.Write(m_ExpulsionName);
-            for (int i = m_ExpulsionString.Length; i < 12; i++)
+            m_ExpulsionName = m_ExpulsionString.ToCharArray(0, Math.Min(m_ExpulsionString.Length, 12));
+            bw.Write(Encoding.GetEncoding(28591).GetBytes(m_ExpulsionName));
+            for (int i = m_ExpulsionName.Length; i < 12; i++)
                 bw.Write((byte)0);
             bw.Write(m_Unknown1);
             bw.Write((byte)m_Mentality);

@@ -54,6 +54,12 @@ namespace IxlaVan.Tests
             file.ExpulsionString = "Win_5";
             Assert.Equal(Encoding.ASCII.GetBytes("Lon_3\0\0\0\0\0\0\0Win_5\0\0\0\0\0\0\0"), Save(file).Take(24));
             Assert.Equal(1378, Save(file).Length);
+            // a longer name is cut at 12 and a non-ASCII char takes one byte, so no field moves
+            file.BasicString = "4_4_2 Défense";
+            CFormationFile back = Load(Save(file));
+            Assert.Equal("4_4_2 Défens", back.BasicString);
+            Assert.Equal(file.Mentality, back.Mentality);
+            Assert.Equal(file.Formations[0].X, back.Formations[0].X);
         }
     }
 }
