@@ -1473,8 +1473,8 @@ namespace IxlaVan
 		}
 		private void ToPanel(CFormationFile file)
 		{
-			// The controls are set from the file's values with no range check, so a role or
-			// mentality outside a list's range makes the SelectedIndex assignment throw.
+			// The controls are set from the file's values with no range check, so a role, player
+			// count or mentality outside a control's range throws, and LoadFormationFile refuses the file.
 			comboBasicForm.Text = file.BasicString;;
 			textExpulsion.Text = file.ExpulsionString;
 			domainMentality.SelectedIndex = file.Mentality;
@@ -1791,27 +1791,39 @@ namespace IxlaVan
 			// The state is reset before Load so no ball zone or selection from a previous file
 			// carries over.
 			InitializeVariables() ;
-			if(m_FormationFile.Load(stream))
+			try
 			{
-				m_OpenFileFlag = true ;
-				BallOnPanel();
-				ToPanel(m_FormationFile);
-				menuClose.Enabled = true ;
-				menuSave.Enabled = true ;
-				menuSaveAs.Enabled = true ;
-				menuLoad.Enabled = true ;
-				panelLeft.Enabled = true ;
-				panelMiddle.Enabled = true ;
-				panelField.Enabled = true ;
-				this.Text = "Tactic Master - " + m_FileName;
-				// The mirror table depends on both the basic formation and the player count, so it
-				// is built after ToPanel has set both.
-				DefineMirrorTable(comboBasicForm.SelectedIndex);
+				if(m_FormationFile.Load(stream))
+				{
+					m_OpenFileFlag = true ;
+					BallOnPanel();
+					ToPanel(m_FormationFile);
+					menuClose.Enabled = true ;
+					menuSave.Enabled = true ;
+					menuSaveAs.Enabled = true ;
+					menuLoad.Enabled = true ;
+					panelLeft.Enabled = true ;
+					panelMiddle.Enabled = true ;
+					panelField.Enabled = true ;
+					this.Text = "Tactic Master - " + m_FileName;
+					// The mirror table depends on both the basic formation and the player count, so it
+					// is built after ToPanel has set both.
+					DefineMirrorTable(comboBasicForm.SelectedIndex);
+				}
 			}
-			// Both the reader and the stream are closed even when Load fails; an exception from
-			// Load skips these lines.
-			stream.Close();
-			m_FileStream.Close() ;
+			catch (Exception e) when (e is EndOfStreamException || e is ArgumentOutOfRangeException)
+			{
+				// A truncated file, or one with a value the controls don't hold, is refused and the
+				// editor is left closed.
+				Win32.MessageBox(0, "Invalid formation file", "Tactic Master Error", 0);
+				menuClose_Click(this, EventArgs.Empty);
+			}
+			finally
+			{
+				// Both the reader and the stream are closed whether Load fails, succeeds or throws.
+				stream.Close();
+				m_FileStream.Close() ;
+			}
 		}
 		private void InitializeVariables()
 		{
@@ -2672,18 +2684,28 @@ namespace IxlaVan
 				m_RivalFileStream = new FileStream(m_RivalFileName, FileMode.Open, FileAccess.Read) ;
 				BinaryReader stream = new BinaryReader(m_RivalFileStream) ;
 				// The opponent is shown only if Load succeeds; the stream is closed either way.
-				if(m_RivalFormationFile.Load(stream))
+				try
 				{
-					m_RivalFileFlag = true ;
-					checkRival.Enabled = true ;
-					// Setting Checked raises checkRival_CheckedChanged, which already redraws; the
-					// ToPanel call below redraws again.
-					checkRival.Checked = true ;
-					SetRivalVisibility(true);
-					ToPanel(m_FormationFile.Formations[m_ActiveFormationIndex]);
+					if(m_RivalFormationFile.Load(stream))
+					{
+						m_RivalFileFlag = true ;
+						checkRival.Enabled = true ;
+						// Setting Checked raises checkRival_CheckedChanged, which already redraws; the
+						// ToPanel call below redraws again.
+						checkRival.Checked = true ;
+						SetRivalVisibility(true);
+						ToPanel(m_FormationFile.Formations[m_ActiveFormationIndex]);
+					}
 				}
-				stream.Close();
-				m_RivalFileStream.Close() ;
+				catch (EndOfStreamException)
+				{
+					Win32.MessageBox(0, "Invalid formation file", "Tactic Master Error", 0);
+				}
+				finally
+				{
+					stream.Close();
+					m_RivalFileStream.Close() ;
+				}
 			}
 		}
 		private void SetRivalVisibility(bool flag)

@@ -72,6 +72,12 @@ namespace IxlaVan.Tests
             ShowsSlot(22);
             Assert.True(Get<Panel>("panelField").Enabled);
             Assert.False(Get<MenuItem>("menuInGame").Enabled);
+            m_Form.Dispose();
+            // a truncated file is refused, the editor stays closed and the file is released
+            File.WriteAllBytes(m_Path, Kpr.Bytes(60).Take(500).ToArray());
+            Assert.Equal("Tactic Master Error", Ui.Answer(() => Open(m_Path)));
+            Assert.False(Get<Panel>("panelField").Enabled);
+            using (new FileStream(m_Path, FileMode.Open, FileAccess.ReadWrite, FileShare.None)) { }
         }
 
         [Fact]
@@ -86,6 +92,14 @@ namespace IxlaVan.Tests
             Assert.Equal(3, Get<DomainUpDown>("domainPos2").SelectedIndex);
             Assert.Equal(12, Get<DomainUpDown>("domainPos11").SelectedIndex);
             ShowsSlot(22);
+            // eleven players is more than the control holds: the file is refused and the editor closed
+            byte[] bytes = Kpr.Bytes(60);
+            bytes[27] = 11;
+            File.WriteAllBytes(m_Path, bytes);
+            Assert.Equal("Tactic Master Error", Ui.Answer(() => Menu("menuOpen"), Get<OpenFileDialog>("openFileDialog"), m_Path));
+            Assert.False(Get<Panel>("panelField").Enabled);
+            Assert.False(Get<MenuItem>("menuSave").Enabled);
+            Assert.Equal("Tactic Master", m_Form.Text);
         }
 
         [Fact]
@@ -262,6 +276,12 @@ namespace IxlaVan.Tests
             Mouse(Get<Panel>("panelField"), "OnMouseDown", MouseButtons.Right, 230, 330);
             ShowsSlot(10);
             Assert.Equal(OpponentIn(59), opponent.Location);
+            // a truncated opponent file is refused and released
+            string truncated = m_Path + ".kpr";
+            File.WriteAllBytes(truncated, Kpr.Bytes(60).Take(500).ToArray());
+            Assert.Equal("Tactic Master Error", Ui.Answer(() => Menu("menuLoad"), Get<OpenFileDialog>("openFileDialog"), truncated));
+            using (new FileStream(truncated, FileMode.Open, FileAccess.ReadWrite, FileShare.None)) { }
+            File.Delete(truncated);
         }
 
         [Fact]

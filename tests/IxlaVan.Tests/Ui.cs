@@ -26,27 +26,32 @@ namespace IxlaVan.Tests
         }
 
         /// <summary>
-        /// Runs open and answers the modal dialog it shows: a message box is closed, and Mono's
-        /// file dialog gets fileName typed in and its Open/Save button pressed. Returns the
-        /// dialog's caption.
+        /// Runs open and answers the modal dialogs it shows: Mono's file dialog gets fileName typed
+        /// in and its Open/Save button pressed, and a message box, there or after it, is closed.
+        /// Returns the last dialog's caption.
         /// </summary>
         public static string Answer(Action open, FileDialog dialog = null, string fileName = null)
         {
             string caption = null;
+            Form answered = null;
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                Form modal = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                Form modal = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f != answered);
                 if (modal == null)
                     return;
-                timer.Stop();
                 caption = modal.Text;
                 if (dialog == null)
+                {
+                    timer.Stop();
                     modal.Close();
+                }
                 else
                 {
                     ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Flags).GetValue(dialog)).Text = fileName;
                     typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Flags).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                    answered = modal;
+                    dialog = null;
                 }
             };
             timer.Start();
