@@ -95,12 +95,12 @@ namespace IxlaVan
 												 "3_6_1+0+0.kpr",
 												 "3_6_1+1+0.kpr",
 												 "3_6_1+2+0.kpr",
-												 "4_1_2_1_2+0+0.kp",
-												 "4_1_2_1_2+1+0.kp",
-												 "4_1_2_1_2+2+0.kp",
-												 "4_1_2_1_2+4+0.kp",
-												 "4_1_2_1_2+5+0.kp",
-												 "4_1_2_1_2+6+0.kp",
+												 "4_1_2_1_2+0+0.kpr",
+												 "4_1_2_1_2+1+0.kpr",
+												 "4_1_2_1_2+2+0.kpr",
+												 "4_1_2_1_2+4+0.kpr",
+												 "4_1_2_1_2+5+0.kpr",
+												 "4_1_2_1_2+6+0.kpr",
 												 "4_2_0+7+0.kpr",
 												 "4_2_3_1+0+0.kpr",
 												 "4_2_3_1+1+0.kpr",
@@ -479,13 +479,21 @@ namespace IxlaVan
 				processFifaFS.Start();
 				textOutput.Text += processFifaFS.StandardOutput.ReadToEnd();
 				processFifaFS.WaitForExit();
+				processFifaFS.Close();
 				
 				statusBarImp.Text = "Ready";
 			}
 			catch (Win32Exception )
 			{
+				statusBarImp.Text = "Ready";
 				Win32.MessageBox(0, "Unable to launch FifaFS", "Tactic Master Error", 0);
         	}
+			catch (Exception e) when (e is IOException || e is UnauthorizedAccessException)
+			{
+				// A missing or locked formdata.big or Build.txt stops the import at that copy.
+				statusBarImp.Text = "Ready";
+				Win32.MessageBox(0, e.Message, "Tactic Master Error", 0);
+			}
 		}
 
 		private void listViewFile_ColumnClick(object sender, System.Windows.Forms.ColumnClickEventArgs e)

@@ -164,6 +164,7 @@ namespace IxlaVan
 				// tool.
 				textOutput.Text = processFifaFS.StandardOutput.ReadToEnd();
 				processFifaFS.WaitForExit();
+				processFifaFS.Close();
 			}
 			catch (Win32Exception )
 			{

@@ -99,6 +99,10 @@ namespace IxlaVan.Tests
             Assert.Contains("copied formdata.big to FifaGame/formdata.big", Output());
             Press("buttonImportUefa");
             Assert.Equal(imported, Members(Path.Combine(m_Program, "UefaGame", "formdata.big")));
+            // without the last archive in the program's folder the import stops and says why
+            File.Delete(Path.Combine(m_Program, "formdata.big"));
+            Assert.Equal("Tactic Master Error", Ui.Answer(() => Press("buttonImportFifa")));
+            Assert.Equal("Ready", Ui.Get<StatusBar>(m_Form, "statusBarImp").Text);
         }
 
         [Fact]
