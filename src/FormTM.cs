@@ -1475,7 +1475,7 @@ namespace IxlaVan
 		{
 			// The controls are set from the file's values with no range check, so a role, player
 			// count or mentality outside a control's range throws, and LoadFormationFile refuses the file.
-			comboBasicForm.Text = file.BasicString;;
+			comboBasicForm.Text = file.BasicString;
 			textExpulsion.Text = file.ExpulsionString;
 			domainMentality.SelectedIndex = file.Mentality;
 			// Setting Value raises numericNPlayers_ValueChanged, which shows or hides the players
@@ -1578,8 +1578,8 @@ namespace IxlaVan
 				m_PlayerLocation[i].Y = YPanel(f.Y[i]) ;
 				// Each step is 1/30 of the total move; the frames below use j=0..29, so the final
 				// frame stops one step short and the exact target is set after the loop.
-				m_PlayerDX[i] = ((double)(m_PlayerLocation[i].X - m_PlayerStart[i].X)) / 30.0;
-				m_PlayerDY[i] = ((double)(m_PlayerLocation[i].Y - m_PlayerStart[i].Y)) / 30.0;
+				m_PlayerDX[i] = (m_PlayerLocation[i].X - m_PlayerStart[i].X) / 30.0;
+				m_PlayerDY[i] = (m_PlayerLocation[i].Y - m_PlayerStart[i].Y) / 30.0;
 			}
 			// The frames are set one after another with no delay or repaint in between.
 			for(int j=0;j<30;j++)
@@ -1658,16 +1658,16 @@ namespace IxlaVan
 				m_PlayerLocation[i].X = XPanel(f.X[i]) ;
 				m_PlayerLocation[i].Y = YPanel(f.Y[i]) ;
 				// Each step is 1/30 of the move, as in RunOnPanel, for both teams at once.
-				m_PlayerDX[i] = ((double)(m_PlayerLocation[i].X - m_PlayerStart[i].X)) / 30.0;
-				m_PlayerDY[i] = ((double)(m_PlayerLocation[i].Y - m_PlayerStart[i].Y)) / 30.0;
+				m_PlayerDX[i] = (m_PlayerLocation[i].X - m_PlayerStart[i].X) / 30.0;
+				m_PlayerDY[i] = (m_PlayerLocation[i].Y - m_PlayerStart[i].Y) / 30.0;
 				m_RivalStart[i].X = m_RivalLocation[i].X;
 				m_RivalStart[i].Y = m_RivalLocation[i].Y;
 				// Same 180-degree rotation as RivalToPanel, so the opponent's targets line up with
 				// its static positions.
 				m_RivalLocation[i].X = 224 - XPanel(rf.X[i]) ;
 				m_RivalLocation[i].Y = 324 - YPanel(rf.Y[i]) ;
-				m_RivalDX[i] = ((double)(m_RivalLocation[i].X - m_RivalStart[i].X)) / 30.0;
-				m_RivalDY[i] = ((double)(m_RivalLocation[i].Y - m_RivalStart[i].Y)) / 30.0;
+				m_RivalDX[i] = (m_RivalLocation[i].X - m_RivalStart[i].X) / 30.0;
+				m_RivalDY[i] = (m_RivalLocation[i].Y - m_RivalStart[i].Y) / 30.0;
 			}
 			for(int j=0;j<30;j++)
 			{
@@ -2579,8 +2579,7 @@ namespace IxlaVan
 		/// </summary>
 		private void DefineMirrorTable(int selectedIndex)
 		{
-			int i = selectedIndex ;
-			switch(i)
+			switch(selectedIndex)
 			{
 				case 0: // 2_3_5
 					if(m_FormationFile.NPlayers == 10)
