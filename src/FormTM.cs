@@ -1960,40 +1960,32 @@ namespace IxlaVan
 
 		public int XPanel(int xf)
 		{
-			int xp ;
-			// Maps formation X (0..140, 70 at centre) to the picture's left edge in the 240-wide
+			// Maps formation X (-70..70, 0 at centre) to the picture's left edge in the 240-wide
 			// panel, flipped so larger X is further left; the +70 rounds the division and -8
 			// centres the 16-pixel icon. Example: xf=70 gives (0*240+70)/140-8 = -8; xf=0 gives
 			// (16800+70)/140-8 = 112.
-			xp = ((70 - xf) * 240 + 70) / 140 - 8 ;
-			return( xp ) ;
+			return ((70 - xf) * 240 + 70) / 140 - 8 ;
 		}
 		public int YPanel(int yf)
 		{
-			int yp ;
-			// Maps formation Y (0..220) to the picture's top edge in the 340-high panel, flipped
-			// so larger Y is higher up; +110 rounds and -8 centres the icon. Example: yf=110 gives
-			// 110/220-8 = -8; yf=0 gives (37400+110)/220-8 = 162.
-			yp = ((110 - yf) * 340 + 110) / 220 - 8 ;
-			return( yp ) ;
+			// Maps formation Y (-110..110, 0 at centre) to the picture's top edge in the 340-high
+			// panel, flipped so larger Y is higher up; +110 rounds and -8 centres the icon.
+			// Example: yf=110 gives 110/220-8 = -8; yf=0 gives (37400+110)/220-8 = 162.
+			return ((110 - yf) * 340 + 110) / 220 - 8 ;
 		}
 		public int XFormation(int xp)
 		{
-			int xf ;
 			// Inverse of XPanel: undoes the -8 offset, rescales 240 pixels to 140 units with
-			// rounding (+120), and flips around 70. Example: xp=104 gives 70 - (112*140+120)/240 =
-			// 70 - 65 = 5.
-			xf = 70 - ((xp + 8) * 140 + (240 / 2))/ 240 ;
-			return( xf ) ;
+			// rounding (+120), and flips back to 0 at centre. Example: xp=104 gives
+			// 70 - (112*140+120)/240 = 70 - 65 = 5.
+			return 70 - ((xp + 8) * 140 + (240 / 2))/ 240 ;
 		}
 		public int YFormation(int yp)
 		{
-			int yf ;
 			// Inverse of YPanel: undoes the -8 offset, rescales 340 pixels to 220 units with
-			// rounding (+170), and flips around 110. Example: yp=154 gives 110 - (162*220+170)/340
-			// = 110 - 105 = 5.
-			yf = 110 - ((yp + 8 )* 220 + (340 / 2))/ 340  ;
-			return( yf );
+			// rounding (+170), and flips back to 0 at centre. Example: yp=154 gives
+			// 110 - (162*220+170)/340 = 110 - 105 = 5.
+			return 110 - ((yp + 8 )* 220 + (340 / 2))/ 340  ;
 		}
 
 		public void ComputeActiveFormationIndex()
